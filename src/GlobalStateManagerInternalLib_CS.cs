@@ -45,4 +45,24 @@ namespace torneTec.GlobalStateManagerInternalLib5
         [DispId(5)]
         void SetGlobalStateEx([In] int StateID, [In] int NewState, [In] [MarshalAs(UnmanagedType.Struct)] object Param1, [In] [MarshalAs(UnmanagedType.Struct)] object Param2, [In] [MarshalAs(UnmanagedType.Struct)] object Param3, out int SuccessState);
     }
+
+    [Guid("4342ED1C-3FB8-47B5-B5AA-31C391E0992E")]
+    [ComImport]
+    [CoClass(typeof(GlobalStateManagerClass))]
+    public interface GlobalStateManager : _GlobalStateManager2, _GlobalStateManagerEvents_Event
+    {
+    }
+
+    [Guid("E0DA1D7F-BB14-4911-B00D-A201E6C34F49")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _GlobalStateManagerEvents
+    {
+    }
+
+    [ComEventInterface(typeof(_GlobalStateManagerEvents), typeof(_GlobalStateManagerEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _GlobalStateManagerEvents_Event
+    {
+    }
 }

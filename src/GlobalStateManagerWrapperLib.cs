@@ -1,7 +1,7 @@
 namespace torneTec.GlobalStateManagerInternalLib5
 {
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.ComSourceInterfaces("torneTec.GlobalStateManagerInternalLib5._GlobalStateManagerEvents" + "\0dSPACE.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint" + "\0dSPACE.GlobalStateManagerInternalLib5.IGlobalStateCCPoint" + "\0\0")]
+    [global::System.Runtime.InteropServices.ComSourceInterfaces("torneTec.GlobalStateManagerInternalLib5._GlobalStateManagerEvents" + "\0torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint" + "\0torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint" + "\0\0")]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("51D018C8-9C3C-42D4-823C-4BA331B59483")]
@@ -40,6 +40,14 @@ namespace torneTec.GlobalStateManagerInternalLib5
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern virtual void CanActivateTimeCursor(out bool canActivate);
+
+        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_AdviseForNotificationEventHandler AdviseForNotification;
+
+        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_UnadviseNotificationEventHandler UnadviseNotification;
+
+        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_AdviseForStateEventHandler AdviseForState;
+
+        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_UnadviseStateEventHandler UnadviseState;
     }
 
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]

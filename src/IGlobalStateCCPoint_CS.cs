@@ -13,6 +13,14 @@ namespace torneTec.GlobalStateManagerInternalLib5
     [ComVisible(false)]
     public delegate void IGlobalStateCCPoint_UnadviseStateEventHandler([In]int Cookie);
 
+    [ComEventInterface(typeof(IGlobalStateCCPoint), typeof(IGlobalStateCCPoint_EventProvider))]
+    [ComVisible(false)]
+    public interface IGlobalStateCCPoint_Event
+    {
+        event IGlobalStateCCPoint_AdviseForStateEventHandler AdviseForState;
+        event IGlobalStateCCPoint_UnadviseStateEventHandler UnadviseState;
+    }
+
     [ComImport(), 
     Guid("463B7029-E1F3-46CD-9E2F-60B699049E5F"), 
     InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -22,7 +30,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// The returned Cookie is the only handle for this subscription and must be passed to
         /// UnadviseState to end it.
         /// </summary>
-        void AdviseForState([In]ref Guid riid, [In, MarshalAs(UnmanagedType.IUnknown)] object DataSink, [In]int StateID, [In]int Priority, [Out] out int Cookie);
+        void AdviseForState([In]ref Guid riid, [In, MarshalAs(UnmanagedType.IUnknown)] object DataSink, [In]int StateID, [In]int Priority, ref int Cookie);
         void UnadviseState([In]int Cookie);
     }
 
@@ -34,7 +42,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// <summary>
         /// Redeclared in base order so AdviseForStateEx comes after the inherited slots.
         /// </summary>
-        new void AdviseForState([In]ref Guid riid, [In, MarshalAs(UnmanagedType.IUnknown)] object DataSink, [In]int StateID, [In]int Priority, [Out] out int Cookie);
+        new void AdviseForState([In]ref Guid riid, [In, MarshalAs(UnmanagedType.IUnknown)] object DataSink, [In]int StateID, [In]int Priority, ref int Cookie);
         new void UnadviseState([In]int Cookie);
         /// <summary>
         /// Same as AdviseForState, with a client name sent as a BSTR.

@@ -1,0 +1,7 @@
+namespace torneTec.Common.Postprocessing
+{
+    public interface ITimeCursorManager
+    {
+        void CanActivateTimeCursor(out bool canActivate);
+    }
+}
