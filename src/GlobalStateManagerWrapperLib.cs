@@ -41,13 +41,17 @@ namespace torneTec.GlobalStateManagerInternalLib5
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern virtual void CanActivateTimeCursor(out bool canActivate);
 
-        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_AdviseForNotificationEventHandler AdviseForNotification;
+        [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern virtual event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_AdviseForNotificationEventHandler AdviseForNotification;
 
-        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_UnadviseNotificationEventHandler UnadviseNotification;
+        [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern virtual event global::torneTec.GlobalStateManagerInternalLib5.IGlobalNotifyCCPoint_UnadviseNotificationEventHandler UnadviseNotification;
 
-        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_AdviseForStateEventHandler AdviseForState;
+        [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern virtual event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_AdviseForStateEventHandler AdviseForState;
 
-        public virtual extern event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_UnadviseStateEventHandler UnadviseState;
+        [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern virtual event global::torneTec.GlobalStateManagerInternalLib5.IGlobalStateCCPoint_UnadviseStateEventHandler UnadviseState;
     }
 
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
