@@ -103,9 +103,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             // Target is null once the container has been collected, so Init has to run while the
             // owner still holds the container.
             global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            connectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            connectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             // A fresh list goes with each new connection point, so cookies from an earlier
             // connection are never reused.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -200,9 +198,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             176
             });
             global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            connectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            connectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -223,11 +219,9 @@ namespace torneTec.GlobalStateManagerInternalLib5
                     this.Init();
                 }
                 IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = new IGlobalNotifyCCPoint_SinkHelper();
-                int dwCookie = 0;
                 // Advise runs before the handler is stored. If Advise throws, no sink is added and
                 // the list stays as it was.
-                this.m_ConnectionPoint.Advise(iGlobalNotifyCCPoint_SinkHelper, out dwCookie);
-                iGlobalNotifyCCPoint_SinkHelper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(iGlobalNotifyCCPoint_SinkHelper, out iGlobalNotifyCCPoint_SinkHelper.m_dwCookie);
                 iGlobalNotifyCCPoint_SinkHelper.m_AdviseForNotificationDelegate = value;
                 this.m_aEventSinkHelpers.Add(iGlobalNotifyCCPoint_SinkHelper);
             }
@@ -315,9 +309,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
                     this.Init();
                 }
                 IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = new IGlobalNotifyCCPoint_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(iGlobalNotifyCCPoint_SinkHelper, out dwCookie);
-                iGlobalNotifyCCPoint_SinkHelper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(iGlobalNotifyCCPoint_SinkHelper, out iGlobalNotifyCCPoint_SinkHelper.m_dwCookie);
                 iGlobalNotifyCCPoint_SinkHelper.m_UnadviseNotificationDelegate = value;
                 this.m_aEventSinkHelpers.Add(iGlobalNotifyCCPoint_SinkHelper);
             }
@@ -465,9 +457,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             95
             });
             global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            connectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            connectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -485,9 +475,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
                     this.Init();
                 }
                 IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = new IGlobalStateCCPoint_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(iGlobalStateCCPoint_SinkHelper, out dwCookie);
-                iGlobalStateCCPoint_SinkHelper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(iGlobalStateCCPoint_SinkHelper, out iGlobalStateCCPoint_SinkHelper.m_dwCookie);
                 iGlobalStateCCPoint_SinkHelper.m_AdviseForStateDelegate = value;
                 this.m_aEventSinkHelpers.Add(iGlobalStateCCPoint_SinkHelper);
             }
@@ -564,9 +552,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
                     this.Init();
                 }
                 IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = new IGlobalStateCCPoint_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(iGlobalStateCCPoint_SinkHelper, out dwCookie);
-                iGlobalStateCCPoint_SinkHelper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(iGlobalStateCCPoint_SinkHelper, out iGlobalStateCCPoint_SinkHelper.m_dwCookie);
                 iGlobalStateCCPoint_SinkHelper.m_UnadviseStateDelegate = value;
                 this.m_aEventSinkHelpers.Add(iGlobalStateCCPoint_SinkHelper);
             }
