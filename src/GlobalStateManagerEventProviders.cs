@@ -8,10 +8,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     foreach (_GlobalStateManagerEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
@@ -26,7 +26,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -66,10 +66,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     foreach (IGlobalNotifyCCPoint_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
@@ -84,7 +84,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -124,10 +124,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     foreach (IGlobalStateCCPoint_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
@@ -142,7 +142,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }

@@ -208,12 +208,12 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void add_AdviseForNotification(IGlobalNotifyCCPoint_AdviseForNotificationEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                // The lock is released only if it was actually taken, because flag tracks that
+                // The lock is released only if it was actually taken, because lockTaken tracks that
                 // through the ref overload.
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -227,7 +227,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -241,23 +241,23 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void remove_AdviseForNotification(IGlobalNotifyCCPoint_AdviseForNotificationEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     // count is taken before RemoveAt, so count <= 1 means this was the last sink.
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = (IGlobalNotifyCCPoint_SinkHelper)this.m_aEventSinkHelpers[num];
+                            IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = (IGlobalNotifyCCPoint_SinkHelper)this.m_aEventSinkHelpers[index];
                             if (iGlobalNotifyCCPoint_SinkHelper.m_AdviseForNotificationDelegate != null && iGlobalNotifyCCPoint_SinkHelper.m_AdviseForNotificationDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 // The stored cookie identifies this sink's own Advise, which is
                                 // why every sink keeps its own cookie.
                                 this.m_ConnectionPoint.Unadvise(iGlobalNotifyCCPoint_SinkHelper.m_dwCookie);
@@ -275,8 +275,8 @@ namespace torneTec.GlobalStateManagerInternalLib5
                             }
                             else
                             {
-                                num++;
-                                if (num >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -287,7 +287,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -300,10 +300,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void add_UnadviseNotification(IGlobalNotifyCCPoint_UnadviseNotificationEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -315,7 +315,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -328,22 +328,22 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void remove_UnadviseNotification(IGlobalNotifyCCPoint_UnadviseNotificationEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = (IGlobalNotifyCCPoint_SinkHelper)this.m_aEventSinkHelpers[num];
+                            IGlobalNotifyCCPoint_SinkHelper iGlobalNotifyCCPoint_SinkHelper = (IGlobalNotifyCCPoint_SinkHelper)this.m_aEventSinkHelpers[index];
                             if (iGlobalNotifyCCPoint_SinkHelper.m_UnadviseNotificationDelegate != null && iGlobalNotifyCCPoint_SinkHelper.m_UnadviseNotificationDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(iGlobalNotifyCCPoint_SinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -356,8 +356,8 @@ namespace torneTec.GlobalStateManagerInternalLib5
                             }
                             else
                             {
-                                num++;
-                                if (num >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -368,7 +368,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -466,10 +466,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void add_AdviseForState(IGlobalStateCCPoint_AdviseForStateEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -481,7 +481,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -494,22 +494,22 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void remove_AdviseForState(IGlobalStateCCPoint_AdviseForStateEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = (IGlobalStateCCPoint_SinkHelper)this.m_aEventSinkHelpers[num];
+                            IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = (IGlobalStateCCPoint_SinkHelper)this.m_aEventSinkHelpers[index];
                             if (iGlobalStateCCPoint_SinkHelper.m_AdviseForStateDelegate != null && iGlobalStateCCPoint_SinkHelper.m_AdviseForStateDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(iGlobalStateCCPoint_SinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -522,8 +522,8 @@ namespace torneTec.GlobalStateManagerInternalLib5
                             }
                             else
                             {
-                                num++;
-                                if (num >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -534,7 +534,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -543,10 +543,10 @@ namespace torneTec.GlobalStateManagerInternalLib5
 
         public void add_UnadviseState(IGlobalStateCCPoint_UnadviseStateEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -558,7 +558,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
@@ -570,22 +570,22 @@ namespace torneTec.GlobalStateManagerInternalLib5
         /// </summary>
         public void remove_UnadviseState(IGlobalStateCCPoint_UnadviseStateEventHandler value)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter(this, ref flag);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = (IGlobalStateCCPoint_SinkHelper)this.m_aEventSinkHelpers[num];
+                            IGlobalStateCCPoint_SinkHelper iGlobalStateCCPoint_SinkHelper = (IGlobalStateCCPoint_SinkHelper)this.m_aEventSinkHelpers[index];
                             if (iGlobalStateCCPoint_SinkHelper.m_UnadviseStateDelegate != null && iGlobalStateCCPoint_SinkHelper.m_UnadviseStateDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(iGlobalStateCCPoint_SinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -598,8 +598,8 @@ namespace torneTec.GlobalStateManagerInternalLib5
                             }
                             else
                             {
-                                num++;
-                                if (num >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -610,7 +610,7 @@ namespace torneTec.GlobalStateManagerInternalLib5
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     global::System.Threading.Monitor.Exit(this);
                 }
