@@ -269,7 +269,6 @@ namespace torneTec.GlobalStateManagerInternalLib5
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
-                                    break;
                                 }
                                 break;
                             }
@@ -350,7 +349,6 @@ namespace torneTec.GlobalStateManagerInternalLib5
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
-                                    break;
                                 }
                                 break;
                             }
@@ -516,7 +514,6 @@ namespace torneTec.GlobalStateManagerInternalLib5
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
-                                    break;
                                 }
                                 break;
                             }
@@ -592,7 +589,6 @@ namespace torneTec.GlobalStateManagerInternalLib5
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
-                                    break;
                                 }
                                 break;
                             }
