@@ -133,24 +133,24 @@ namespace torneTec.GlobalStateManagerInternalLib5
 
         /// <summary>
         /// Forwards the call to the single handler bound to this sink. If no handler is set, the
-        /// call is ignored and pGSMThreadCallbackID keeps whatever value the caller passed in.
+        /// call is ignored and Cookie keeps whatever value the caller passed in.
         /// </summary>
-        public void AdviseForNotification(ref global::System.Guid rguid, object pCallbackObject, int Flags, int CookieToRemember, ref int pGSMThreadCallbackID)
+        public void AdviseForNotification(ref global::System.Guid riid, object DataSink, int StateID, int Priority, ref int Cookie)
         {
             if (this.m_AdviseForNotificationDelegate != null)
             {
-                this.m_AdviseForNotificationDelegate(ref rguid, pCallbackObject, Flags, CookieToRemember, out pGSMThreadCallbackID);
+                this.m_AdviseForNotificationDelegate(ref riid, DataSink, StateID, Priority, out Cookie);
             }
         }
 
         /// <summary>
         /// If no handler is set, the call is ignored.
         /// </summary>
-        public void UnadviseNotification(int CallbackID)
+        public void UnadviseNotification(int Cookie)
         {
             if (this.m_UnadviseNotificationDelegate != null)
             {
-                this.m_UnadviseNotificationDelegate(CallbackID);
+                this.m_UnadviseNotificationDelegate(Cookie);
             }
         }
 
@@ -396,22 +396,22 @@ namespace torneTec.GlobalStateManagerInternalLib5
         public int m_dwCookie;
 
         /// <summary>
-        /// Forwards the call to the bound handler. If none is set, pGSMThreadCallbackID is left as
+        /// Forwards the call to the bound handler. If none is set, Cookie is left as
         /// the caller passed it.
         /// </summary>
-        public void AdviseForState(ref global::System.Guid rguid, object pCallback, int Flags, int CookieToRemember, ref int pGSMThreadCallbackID)
+        public void AdviseForState(ref global::System.Guid riid, object DataSink, int StateID, int Priority, ref int Cookie)
         {
             if (this.m_AdviseForStateDelegate != null)
             {
-                this.m_AdviseForStateDelegate(ref rguid, pCallback, Flags, CookieToRemember, out pGSMThreadCallbackID);
+                this.m_AdviseForStateDelegate(ref riid, DataSink, StateID, Priority, out Cookie);
             }
         }
 
-        public void UnadviseState(int CallbackID)
+        public void UnadviseState(int Cookie)
         {
             if (this.m_UnadviseStateDelegate != null)
             {
-                this.m_UnadviseStateDelegate(CallbackID);
+                this.m_UnadviseStateDelegate(Cookie);
             }
         }
 
