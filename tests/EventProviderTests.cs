@@ -48,7 +48,7 @@ namespace torneTec.GlobalStateManagerInternalLib5.Tests
             adviseSink.AdviseForState(ref iid, data, (int)GSMGlobalState.GSMGLOBALSTATE_RECORDING, (int)GSMPriorityLevel.GSMPRIORITY_HIGH, ref returned);
             unadviseSink.UnadviseState(returned);
 
-            Assert.Equal((iid, data, 256, 10000), received);
+            Assert.Equal((iid, data, (int)GSMGlobalState.GSMGLOBALSTATE_RECORDING, (int)GSMPriorityLevel.GSMPRIORITY_HIGH), received);
             Assert.Equal(7, returned);
             Assert.Equal(7, unadvised);
             events.AdviseForState -= advise;
@@ -78,7 +78,7 @@ namespace torneTec.GlobalStateManagerInternalLib5.Tests
             adviseSink.AdviseForNotification(ref iid, data, (int)GSMGlobalNotification.GSMNOTIFY_DEVICE_STATE_CHANGED, (int)GSMPriorityLevel.GSMPRIORITY_LOW, ref returned);
             unadviseSink.UnadviseNotification(returned);
 
-            Assert.Equal((iid, data, 256, 20000), received);
+            Assert.Equal((iid, data, (int)GSMGlobalNotification.GSMNOTIFY_DEVICE_STATE_CHANGED, (int)GSMPriorityLevel.GSMPRIORITY_LOW), received);
             Assert.Equal(9, returned);
             Assert.Equal(9, unadvised);
             events.AdviseForNotification -= advise;
@@ -117,9 +117,9 @@ namespace torneTec.GlobalStateManagerInternalLib5.Tests
 
             Guid iid = Guid.Empty;
             int stateCookie = 5;
-            ((IGlobalStateCCPoint)PointOf<IGlobalStateCCPoint>().Sinks.Values.Single()).AdviseForState(ref iid, null, 1, 15000, ref stateCookie);
+            ((IGlobalStateCCPoint)PointOf<IGlobalStateCCPoint>().Sinks.Values.Single()).AdviseForState(ref iid, null, (int)GSMGlobalState.GSMGLOBALSTATE_ONLINE, (int)GSMPriorityLevel.GSMPRIORITY_NORMAL, ref stateCookie);
             int notifyCookie = 6;
-            ((IGlobalNotifyCCPoint)PointOf<IGlobalNotifyCCPoint>().Sinks.Values.Single()).AdviseForNotification(ref iid, null, 1, 15000, ref notifyCookie);
+            ((IGlobalNotifyCCPoint)PointOf<IGlobalNotifyCCPoint>().Sinks.Values.Single()).AdviseForNotification(ref iid, null, (int)GSMGlobalNotification.GSMNOTIFY_REF_WORK_PAGE_CHANGED, (int)GSMPriorityLevel.GSMPRIORITY_NORMAL, ref notifyCookie);
 
             Assert.Equal(5, stateCookie);
             Assert.Equal(6, notifyCookie);
